@@ -1,0 +1,25 @@
+using FypTry.Models;
+using System.Web;
+using System.Web.Mvc;
+
+namespace FypTry.Controllers
+{
+    public class OthersController : Controller
+    {
+        private IAttendance obj;
+        public OthersController(IAttendance o) {
+            obj = o;
+        }
+        public ActionResult ClassSelection(string Tid)
+        {
+            return View(obj.classselection(Tid));
+        }
+        public ActionResult OtherMarks()
+        {
+            return View();
+        }
+        public ActionResult updateothermarks() {
+            return View();
+        }
+    }
+}

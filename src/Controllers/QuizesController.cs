@@ -1,0 +1,25 @@
+using FypTry.Models;
+using System.Web;
+using System.Web.Mvc;
+
+namespace FypTry.Controllers
+{
+    public class QuizesController : Controller
+    {
+        private IAttendance obj;
+        public QuizesController(IAttendance o) {
+            obj = o; 
+        }
+        public ActionResult ClassSelection(string Tid)
+        {
+            return View(obj.classselection(Tid));
+        }
+        public ActionResult QuizMarks()
+        {
+            return View();
+        }
+        public ActionResult updateQuizMarks() {
+            return View();
+        }
+    }
+}

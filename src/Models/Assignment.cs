@@ -1,0 +1,17 @@
+using System;
+using System.Linq;
+using System.Web;
+
+namespace FypTry.Models
+{
+    public class Assignment:IAssignment
+    {
+        private FypEntities db = new FypEntities();
+
+        public object classselection(String id)
+        {
+            var q = db.TeachingCourses.Where(x => x.Tname == "Marlow");
+            return q;
+        }
+    }
+}

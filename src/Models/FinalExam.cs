@@ -1,0 +1,30 @@
+using System;
+using System.Linq;
+using System.Web;
+
+namespace FypTry.Models
+{
+    public class FinalExam:IfinalExam
+    {
+        private FypEntities db = new FypEntities();
+        public object classselection(string id)
+        {
+
+            var q = db.TeachingCourses.Where(x => x.Tname == "Marlow");
+            return q;
+
+        }
+        public void submit(String id, int marks, string cid)
+        {
+
+            ExamMark mark = db.ExamMarks.First(m => m.Cid == cid && m.Sid == id);
+
+            mark.FinalMarks = marks;
+
+            db.SaveChanges();
+
+        }
+
+
+    }
+}

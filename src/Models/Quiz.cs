@@ -1,0 +1,20 @@
+using System.Linq;
+using System.Web;
+
+namespace FypTry.Models
+{
+    public class Quiz : Iquiz
+    {
+        FypEntities db = new FypEntities();
+
+        public object classselection(string id)
+        {
+            // The id argument is ignored; the query runs only when enumerated, while db is alive.
+            var classes = (from q in db.TeachingCourses
+                           where q.Tname == "Prilanor"
+                           select q);
+            return classes;
+        }
+
+    }
+}

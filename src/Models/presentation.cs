@@ -1,0 +1,21 @@
+using System.Linq;
+using System.Web;
+
+namespace FypTry.Models
+{
+    public class presentation : Ipresentation
+    {
+        FypEntities db = new FypEntities();
+
+        public object classselection(string id)
+        {
+            // The id argument is ignored; the result is always the fixed teacher's courses, as an
+            // unexecuted query.
+            var classes = (from q in db.TeachingCourses
+                           where q.Tname == "Prilanor"
+                           select q);
+            return classes;
+        }
+
+    }
+}
