@@ -1,0 +1,1 @@
+<%@ Application Inherits="FypTry.MvcApplication" Language="C#" %>

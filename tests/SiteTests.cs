@@ -1,0 +1,32 @@
+using System.Net;
+
+namespace FypTry.Tests;
+
+public class SiteTests(Server server) : IClassFixture<Server>
+{
+    private readonly HttpClient client = server.Client;
+
+    private string Get(string path)
+    {
+        var response = client.GetAsync(path).Result;
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        return response.Content.ReadAsStringAsync().Result;
+    }
+
+    private HttpResponseMessage Post(string path, params (string, string)[] fields)
+    {
+        var form = new FormUrlEncodedContent(fields.Select(f => new KeyValuePair<string, string>(f.Item1, f.Item2)));
+        return client.PostAsync(path, form).Result;
+    }
+
+    [Fact]
+    public void HomeAnswersTheLoginFormAndItsPages()
+    {
+        var login = Get("");
+        Assert.Contains("action=\"/Home/LoginCheck\"", login);
+        Assert.Contains("name=\"User_Name\"", login);
+        Assert.Contains("name=\"password\"", login);
+        Assert.Contains("action=\"/Home/CheckUserName\"", Get("Home/Check"));
+        Assert.Contains("About FypTry", Get("Home/about"));
+    }
+}
