@@ -3,7 +3,7 @@ using System.Net.Sockets;
 
 namespace FypTry.Tests;
 
-/// <summary>Runs ./start on free ports, as a user starts FypTry.</summary>
+/// <summary>Runs ./start on free ports over a fresh database, as a user starts FypTry.</summary>
 public sealed class Server : IDisposable
 {
     public static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
@@ -12,6 +12,7 @@ public sealed class Server : IDisposable
 
     public Server()
     {
+        File.Delete(Path.Combine(Root, "src/App_Data/Fyp.sqlite"));
         int port = Random.Shared.Next(20000, 30000);
         while (!Free(port) || !Free(port + 10000))
             port++;

@@ -29,4 +29,27 @@ public class SiteTests(Server server) : IClassFixture<Server>
         Assert.Contains("action=\"/Home/CheckUserName\"", Get("Home/Check"));
         Assert.Contains("About FypTry", Get("Home/about"));
     }
+
+    [Fact]
+    public void LoginRedirectsByTheTeachersDetails()
+    {
+        Assert.Equal("/Teacher/Index", Post("Home/LoginCheck", ("User_Name", "Prilanor"), ("password", "prl-2931")).Headers.Location?.OriginalString);
+        Assert.Equal("/Home/Index", Post("Home/LoginCheck", ("User_Name", "Prilanor"), ("password", "mrl-4417")).Headers.Location?.OriginalString);
+    }
+
+    [Fact]
+    public void CheckUserNameTellsWhetherATeacherHasIt()
+    {
+        Assert.Equal("true", Get("Home/CheckUserName?User_Name=Prilanor"));
+        Assert.Equal("false", Get("Home/CheckUserName?User_Name=Nobody"));
+    }
+
+    [Fact]
+    public void StudentsAreFoundByNameAndById()
+    {
+        var byName = Get("Student/getData?User_Name=Nadia%20Kell");
+        Assert.Contains("\"Sid\":\"S101\"", byName);
+        Assert.Contains("\"Sid\":\"S103\"", byName);
+        Assert.StartsWith("{\"Sid\":\"S102\",\"Name\":\"Omar Fenn\"", Get("Student/getDatabyId?Id=S102"));
+    }
 }
