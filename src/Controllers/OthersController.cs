@@ -6,8 +6,8 @@ namespace FypTry.Controllers
 {
     public class OthersController : Controller
     {
-        private IAttendance obj;
-        public OthersController(IAttendance o) {
+        private Iothers obj;
+        public OthersController(Iothers o) {
             obj = o;
         }
         public ActionResult ClassSelection(string Tid)

@@ -6,8 +6,8 @@ namespace FypTry.Controllers
 {
     public class PresentationsController : Controller
     {
-        private IAttendance obj;
-        public PresentationsController(IAttendance o) {
+        private Ipresentation obj;
+        public PresentationsController(Ipresentation o) {
             obj = o;
         }
         public ActionResult ClassSelection(string Tid)

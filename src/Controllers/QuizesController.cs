@@ -6,8 +6,8 @@ namespace FypTry.Controllers
 {
     public class QuizesController : Controller
     {
-        private IAttendance obj;
-        public QuizesController(IAttendance o) {
+        private Iquiz obj;
+        public QuizesController(Iquiz o) {
             obj = o; 
         }
         public ActionResult ClassSelection(string Tid)
