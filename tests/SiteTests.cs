@@ -52,4 +52,72 @@ public class SiteTests(Server server) : IClassFixture<Server>
         Assert.Contains("\"Sid\":\"S103\"", byName);
         Assert.StartsWith("{\"Sid\":\"S102\",\"Name\":\"Omar Fenn\"", Get("Student/getDatabyId?Id=S102"));
     }
+
+    private HttpResponseMessage Update(string name)
+    {
+        var form = new MultipartFormDataContent
+        {
+            { new StringContent(name), "Tname" },
+            { new StringContent("ayla@fyp.example"), "mail" },
+            { new ByteArrayContent("picture"u8.ToArray()), "userImage", "me.png" },
+        };
+        return client.PostAsync("Teacher/update", form).Result;
+    }
+
+    [Fact]
+    public void ProfileUpdateSavesThePictureAndRefusesPathParts()
+    {
+        var profile = Get("Teacher/EditProfile");
+        Assert.Contains("<h1>Ayla Prilanor</h1>", profile);
+        Assert.Contains("prilanor@fyp.example", profile);
+
+        Assert.Contains("Profile not updated", Update("../Evil").Content.ReadAsStringAsync().Result);
+        Assert.False(File.Exists(Path.Combine(Server.Root, "src/Evil.png")));
+        Assert.Contains("<h1>Ayla Prilanor</h1>", Get("Teacher/EditProfile"));
+
+        Assert.Equal(HttpStatusCode.Redirect, Update("Ayla").StatusCode);
+        var picture = Path.Combine(Server.Root, "src/Images/Ayla.png");
+        Assert.Equal("picture", File.ReadAllText(picture));
+        File.Delete(picture);
+        profile = Get("Teacher/EditProfile");
+        Assert.Contains("<h1>Ayla</h1>", profile);
+        Assert.Contains("ayla@fyp.example", profile);
+        Assert.Contains("src=\"\\Images\\Ayla.png\"", profile);
+    }
+
+    [Theory]
+    [InlineData("Attendance/ForAttendance?Tid=Marlow", "BCS-6A Ead")]
+    [InlineData("MidExam/MidMarks?Tid=Marlow", "UPdateMidMarks?class_id=BCS-6B")]
+    [InlineData("FinalExam/FinalMarks?Tid=Marlow", "Updatefinalmarks?class_id=BCS-6A")]
+    [InlineData("Quizes/ClassSelection?Tid=Prilanor", "BCS-4A Dbs")]
+    [InlineData("Presentations/ClassSelection?Tid=Prilanor", "BCS-4B Ead")]
+    [InlineData("Others/ClassSelection?Tid=Prilanor", "BCS-4A Dbs")]
+    public void ClassListsShowTheirTeachersClasses(string page, string shown)
+    {
+        Assert.Contains(shown, Get(page));
+    }
+
+    [Theory]
+    [InlineData("MidExam", "UPdateMidMarks", "S102: 17")]
+    [InlineData("FinalExam", "Updatefinalmarks", "S102: 30")]
+    public void MarksWithin0To35AreStoredAndOthersRefused(string exam, string list, string stored)
+    {
+        string Marks() => Get($"{exam}/{list}?class_id=BCS-6A");
+        Assert.Contains(stored, Marks());
+
+        Assert.Equal(HttpStatusCode.Redirect, Post($"{exam}/submitMarks", ("Sid", "S102"), ("mark_obtained", "33")).StatusCode);
+        Assert.Contains("S102: 33", Marks());
+
+        Assert.Equal(HttpStatusCode.InternalServerError, Post($"{exam}/submitMarks", ("Sid", "S102"), ("mark_obtained", "36")).StatusCode);
+        Assert.Contains("S102: 33", Marks());
+    }
+
+    [Fact]
+    public void TeacherPagesAnswer()
+    {
+        foreach (var page in new[] { "Teacher/Index", "Teacher/Course_Routine", "Attendance/Mark_Attendance",
+            "Quizes/QuizMarks", "Quizes/updateQuizMarks", "Presentations/PresentationMarks", "Presentations/updatePresentationMarks",
+            "Others/OtherMarks", "Others/updateothermarks", "Assignments/AssignmentMarks", "Assignments/updateAssignmentMarks", "Student/GetStudents" })
+            Get(page);
+    }
 }

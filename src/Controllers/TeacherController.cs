@@ -45,7 +45,7 @@ namespace FypTry.Controllers
             string extension = words[words.Length - 1];
 
             string fileName = name + '.' + extension;
-            string folder = Path.GetFullPath(Server.MapPath("~\\Images\\"));
+            string folder = Path.GetFullPath(Server.MapPath("~/Images/"));
             string target = Path.GetFullPath(Path.Combine(folder, fileName));
             if (fileName != Path.GetFileName(fileName)
                 || !string.Equals(Path.GetDirectoryName(target), folder.TrimEnd(Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
