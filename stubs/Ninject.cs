@@ -22,7 +22,7 @@ namespace Ninject
         private readonly IKernel kernel;
         private readonly Dictionary<Type, Func<object>> bindings;
 
-        public Binding(IKernel kernel, Dictionary<Type, Func<object>> bindings)
+        internal Binding(IKernel kernel, Dictionary<Type, Func<object>> bindings)
         {
             this.kernel = kernel;
             this.bindings = bindings;

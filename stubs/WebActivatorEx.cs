@@ -23,7 +23,7 @@ namespace WebActivatorEx
 
         public void Invoke()
         {
-            type.GetMethod(methodName, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+            type.GetMethod(methodName).Invoke(null, null);
         }
     }
 
