@@ -36,8 +36,8 @@ namespace FypTry.Controllers
                 string marks = Request["mark_obtained"];
                 string id = Request["Sid"];
                 int MarkInt = int.Parse(marks);
-                obj.submit(id, MarkInt, "Ead");
-                return RedirectToAction("../FinalExam/Finalmarks");
+                obj.submit(id, MarkInt, Request["Cid"]);
+                return RedirectToAction("../FinalExam/FinalMarks", new { Tid = Request["Tid"] });
             }
 
             return View();

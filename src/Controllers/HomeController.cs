@@ -25,7 +25,7 @@ namespace FypTry.Controllers
         [HttpPost]
         public ActionResult LoginCheck(Teacher tr1) {
 
-            return RedirectToAction(obj.VerifyLogin(tr1));
+            return RedirectToAction(obj.VerifyLogin(tr1), new { tid = tr1.User_Name });
 
         }
         public ActionResult about()

@@ -32,8 +32,8 @@ namespace FypTry.Controllers
                 string marks = Request["mark_obtained"];
                 string id = Request["Sid"];
                 int MarkInt = int.Parse(marks);
-                obj.submit(id, MarkInt, "Ead");
-                return RedirectToAction("../MidExam/midmarks");
+                obj.submit(id, MarkInt, Request["Cid"]);
+                return RedirectToAction("../MidExam/MidMarks", new { Tid = Request["Tid"] });
             }
 
             return RedirectToAction("../Home/about");

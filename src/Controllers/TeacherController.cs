@@ -56,6 +56,7 @@ namespace FypTry.Controllers
             f.SaveAs(target);
             string newPic = "\\Images\\" + fileName;
             Teacher t = new Teacher();
+            t.User_Name = tid;
             t.Name = name;
             t.Pic = newPic;
             t.Email = email;
@@ -63,7 +64,7 @@ namespace FypTry.Controllers
            
 
                 obj.save(t);
-                return RedirectToAction("Index", "Teacher");
+                return RedirectToAction("Index", "Teacher", new { tid });
             }
 
                 return View();

@@ -10,7 +10,7 @@ namespace FypTry.Models
         public object classselection(string id)
         {
 
-            var q = db.TeachingCourses.Where(x => x.Tname == "Marlow");
+            var q = db.TeachingCourses.Where(x => x.Tname == id);
             return q;
 
         }

@@ -9,10 +9,9 @@ namespace FypTry.Models
              
         public object classselection(string id)
         {
-            // The id argument is ignored; only rows whose Tname is the fixed teacher "Prilanor"
-            // are returned.
+            // Only rows whose Tname is the teacher id are returned.
             var classes = (from q in db.TeachingCourses
-                                where q.Tname == "Prilanor"
+                                where q.Tname == id
                                 select q);
              return classes;
         }

@@ -9,9 +9,9 @@ namespace FypTry.Models
 
         public object classselection(string id)
         {
-            // The id argument is ignored; the query runs only when enumerated, while db is alive.
+            // The query runs only when enumerated, while db is alive.
             var classes = (from q in db.TeachingCourses
-                           where q.Tname == "Prilanor"
+                           where q.Tname == id
                            select q);
             return classes;
         }

@@ -10,8 +10,8 @@ namespace FypTry.Models
         {
             try
             { 
-                // The tid argument is ignored; Find looks up the fixed teacher by key.
-                Teacher t = db.Teachers.Find("Prilanor");
+                // Find looks up the teacher by key.
+                Teacher t = db.Teachers.Find(tid);
                 return t;
             }
             catch
@@ -24,17 +24,13 @@ namespace FypTry.Models
 
         public void save(Teacher t)
         {
-            try
-            { 
-                // Only Email, Name and Pic are copied; User_Name and password stay as stored. If
-                // the row is missing, a is null and the failure is silently swallowed.
-                Teacher a = db.Teachers.Find("Prilanor");
-                a.Email = t.Email;
-                a.Name = t.Name;
-                a.Pic = t.Pic;
-                db.SaveChanges();
-             }
-            catch { }
+            // Only Email, Name and Pic of the teacher t.User_Name are copied; User_Name and password
+            // stay as stored. A missing row or a failed save throws to the caller.
+            Teacher a = db.Teachers.Find(t.User_Name);
+            a.Email = t.Email;
+            a.Name = t.Name;
+            a.Pic = t.Pic;
+            db.SaveChanges();
         }
 
     }

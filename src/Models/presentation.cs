@@ -9,10 +9,9 @@ namespace FypTry.Models
 
         public object classselection(string id)
         {
-            // The id argument is ignored; the result is always the fixed teacher's courses, as an
-            // unexecuted query.
+            // The result is the teacher's courses, as an unexecuted query.
             var classes = (from q in db.TeachingCourses
-                           where q.Tname == "Prilanor"
+                           where q.Tname == id
                            select q);
             return classes;
         }
