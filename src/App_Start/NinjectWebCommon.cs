@@ -75,7 +75,7 @@ namespace FypTry.App_Start
             kernel.Bind<Iothers>().To<Others>();
 
             kernel.Bind<Iteacher>().To<Tech>();
-            kernel.Bind<Istudent>().To<Cstuent>();
+            kernel.Bind<Istudent>().To<Cstudent>();
             
         }        
     }

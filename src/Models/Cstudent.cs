@@ -4,7 +4,7 @@ using System.Web;
 
 namespace FypTry.Models
 {
-    public class Cstuent:Istudent
+    public class Cstudent:Istudent
     {
         private FypEntities db = new FypEntities();
         public List<Student> studentInfobyName(string name)
