@@ -8,9 +8,7 @@ namespace FypTry.Models
         private FypEntities db = new FypEntities();
         public object classselection(string id)
         {
-            var q = db.TeachingCourses.Where(x => x.Tname ==  id);
-            
-                return q;
+            return db.TeachingCourses.Where(x => x.Tname ==  id);
            
         }
         

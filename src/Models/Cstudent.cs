@@ -9,13 +9,11 @@ namespace FypTry.Models
         private FypEntities db = new FypEntities();
         public List<Student> studentInfobyName(string name)
         {
-            var q = db.Students.Where(x => x.Name == name).ToList();
-            return q;
+            return db.Students.Where(x => x.Name == name).ToList();
 
         }
         public Student studentInfobyId(string id) {
-            Student s = db.Students.Find(id);
-            return s;
+            return db.Students.Find(id);
         }
         
     }

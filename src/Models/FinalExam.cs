@@ -10,8 +10,7 @@ namespace FypTry.Models
         public object classselection(string id)
         {
 
-            var q = db.TeachingCourses.Where(x => x.Tname == id);
-            return q;
+            return db.TeachingCourses.Where(x => x.Tname == id);
 
         }
         public void submit(String id, int marks, string cid)

@@ -10,10 +10,9 @@ namespace FypTry.Models
         public object classselection(string id)
         {
             // Only rows whose Tname is the teacher id are returned.
-            var classes = (from q in db.TeachingCourses
+            return (from q in db.TeachingCourses
                                 where q.Tname == id
                                 select q);
-             return classes;
         }
 
     }

@@ -11,8 +11,7 @@ namespace FypTry.Models
             try
             { 
                 // Find looks up the teacher by key.
-                Teacher t = db.Teachers.Find(tid);
-                return t;
+                return db.Teachers.Find(tid);
             }
             catch
             {

@@ -10,10 +10,9 @@ namespace FypTry.Models
         public object classselection(string id)
         {
             // The result is the teacher's courses, as an unexecuted query.
-            var classes = (from q in db.TeachingCourses
+            return (from q in db.TeachingCourses
                            where q.Tname == id
                            select q);
-            return classes;
         }
 
     }
